@@ -78,7 +78,8 @@ async Task Atiende(TcpClient cliente)
                 {
                     0x12 => RespuestaPrelogin(),
                     0x10 => RespuestaLogin(),
-                    0x01 => await EjecutaLote(pg, Encoding.Unicode.GetString(mensaje, BitConverter.ToInt32(mensaje, 0), mensaje.Length - BitConverter.ToInt32(mensaje, 0))),
+                    // A SQL batch: ALL_HEADERS, which begins with its own length, then the text.
+                    0x01 => await EjecutaLote(pg, Encoding.Unicode.GetString(mensaje.AsSpan(BitConverter.ToInt32(mensaje, 0)))),
                     _ => null
                 };
                 if (respuesta == null) return;
@@ -122,16 +123,18 @@ static async Task<bool> LeeTodo(NetworkStream red, byte[] bytes)
 // Replies travel as tabular-result packets no larger than the 4096 bytes that every client takes.
 static async Task EnviaMensaje(NetworkStream red, byte[] mensaje)
 {
-    byte paquete = 1;
-    for (int inicio = 0; inicio < mensaje.Length || inicio == 0; inicio += 4088, paquete++)
+    byte paquete = 0;
+    int inicio = 0;
+    bool ultimo;
+    do
     {
         int largo = Math.Min(4088, mensaje.Length - inicio);
-        bool ultimo = inicio + largo >= mensaje.Length;
-        byte[] encabezado = { 0x04, (byte)(ultimo ? 0x01 : 0x00), (byte)((largo + 8) >> 8), (byte)(largo + 8), 0, 0, paquete, 0 };
+        ultimo = inicio + largo == mensaje.Length;
+        byte[] encabezado = { 0x04, (byte)(ultimo ? 0x01 : 0x00), (byte)((largo + 8) >> 8), (byte)(largo + 8), 0, 0, ++paquete, 0 };
         await red.WriteAsync(encabezado);
         await red.WriteAsync(mensaje.AsMemory(inicio, largo));
-        if (ultimo) break;
-    }
+        inicio += largo;
+    } while (!ultimo);
 }
 
 // Options VERSION, ENCRYPTION (not supported, so no TLS), INSTOPT (instance fine) and MARS (off).
@@ -153,21 +156,19 @@ static byte[] RespuestaLogin()
     MemoryStream tokens = new MemoryStream();
     BinaryWriter w = new BinaryWriter(tokens);
     // ENVCHANGE: the database.
-    byte[] baseDatos = Encoding.Unicode.GetBytes("SeguroFacultativo");
+    const string baseDatos = "SeguroFacultativo";
     w.Write((byte)0xE3);
-    w.Write((ushort)(3 + baseDatos.Length));
+    w.Write((ushort)(3 + 2 * baseDatos.Length));
     w.Write((byte)1);
-    w.Write((byte)(baseDatos.Length / 2));
-    w.Write(baseDatos);
-    w.Write((byte)0);
+    EscribeBVarchar(w, baseDatos);
+    EscribeBVarchar(w, "");
     // LOGINACK: SQL interface, TDS 7.4, program name and version 15.0.2000.
-    byte[] programa = Encoding.Unicode.GetBytes("SQL Server stand-in");
+    const string programa = "SQL Server stand-in";
     w.Write((byte)0xAD);
-    w.Write((ushort)(10 + programa.Length));
+    w.Write((ushort)(10 + 2 * programa.Length));
     w.Write((byte)1);
     w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });
-    w.Write((byte)(programa.Length / 2));
-    w.Write(programa);
+    EscribeBVarchar(w, programa);
     w.Write(new byte[] { 15, 0, 0x07, 0xD0 });
     EscribeDone(w, 0, 0);
     return tokens.ToArray();
@@ -229,17 +230,16 @@ async Task<byte[]> EjecutaLote(NpgsqlConnection pg, string tsql)
     {
         tokens.SetLength(0);
         byte[] texto = Encoding.Unicode.GetBytes(e.Message);
-        byte[] servidor = Encoding.Unicode.GetBytes("stand-in");
+        const string servidor = "stand-in";
         w.Write((byte)0xAA);
-        w.Write((ushort)(4 + 1 + 1 + 2 + texto.Length + 1 + servidor.Length + 1 + 4));
+        w.Write((ushort)(4 + 1 + 1 + 2 + texto.Length + 1 + 2 * servidor.Length + 1 + 4));
         w.Write(50000);
         w.Write((byte)1);
         w.Write((byte)16);
         w.Write((ushort)(texto.Length / 2));
         w.Write(texto);
-        w.Write((byte)(servidor.Length / 2));
-        w.Write(servidor);
-        w.Write((byte)0);
+        EscribeBVarchar(w, servidor);
+        EscribeBVarchar(w, "");
         w.Write(1);
         EscribeDone(w, 0x02, 0);
     }
