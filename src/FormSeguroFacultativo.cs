@@ -305,8 +305,8 @@ namespace AlumnosSeguroFacultativo
                                  " WHERE clave_unica IN (" + tablaAuxiliar +") ";
             
             DataTable consulta = new DataTable();
-            // The UPDATE is also run through Fill. If it fails, the error is swallowed and the
-            // reload simply shows the same students again.
+            // The UPDATE is also run through Fill. If it fails, consultaDatos shows the error and
+            // the reload shows the same students again.
             consultaDatos(ref consulta, txtConsulta);
             dataGridViewDatos.Rows.Clear();
             if (verifica_tramite_SeguroFacultativo == "3")
@@ -344,8 +344,8 @@ namespace AlumnosSeguroFacultativo
         }
 
         /// <summary>
-        /// On any error, the caller gets a new empty table. A failed query therefore looks the same
-        /// as a query with no rows. ref is needed so the replacement reaches the caller.
+        /// On any error, the user is shown the error and the caller gets a new empty table. ref is
+        /// needed so the replacement reaches the caller.
         /// </summary>
         void consultaDatos(ref DataTable consulta, string txt_consulta)
         {
@@ -356,9 +356,10 @@ namespace AlumnosSeguroFacultativo
                 // empty.
                 da.Fill(consulta);
             }
-            catch
+            catch (Exception ex)
             {
                 consulta = new DataTable();
+                MessageBox.Show("No se pudo consultar la base de datos.\r\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

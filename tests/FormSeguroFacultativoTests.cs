@@ -120,7 +120,7 @@ public class FormSeguroFacultativoTests
         Assert.Equal(new[] { cuenta }, Columna(form, "NumeroCuenta"));
         try
         {
-            ExportaContestandoSi(form);
+            Assert.Equal(new[] { "ATENCIÓN" }, InvocaContestando(form, "timerExportar_Tick", null, EventArgs.Empty));
 
             Assert.Empty(Columna(form, "NumeroCuenta"));
             DataTable banderas = new DataTable();
@@ -133,20 +133,25 @@ public class FormSeguroFacultativoTests
         }
     }
 
-    // The export asks before marking; a timer presses the question's default button, Yes, in its own
-    // message loop.
-    static void ExportaContestandoSi(FormSeguroFacultativo form)
+    // A timer presses the default button of each dialog that the call opens (Yes for the export's
+    // question, OK for an error) in its own message loop; gives back the dialogs' captions.
+    static List<string> InvocaContestando(FormSeguroFacultativo form, string metodo, params object[] argumentos)
     {
+        List<string> dialogos = new List<string>();
         using (Timer contesta = new Timer { Interval = 200 })
         {
             contesta.Tick += (s, e) =>
             {
                 foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    dialogos.Add(abierta.Text);
                     abierta.AcceptButton.PerformClick();
+                }
             };
             contesta.Start();
-            Invoca(form, "timerExportar_Tick", null, EventArgs.Empty);
+            Invoca(form, metodo, argumentos);
         }
+        return dialogos;
     }
 
     [Fact]
@@ -171,7 +176,7 @@ public class FormSeguroFacultativoTests
     }
 
     [Fact]
-    public void ConsultaDatos_UnaConsultaFallidaDaUnaTablaVacia()
+    public void ConsultaDatos_UnaConsultaFallidaMuestraElErrorYDaUnaTablaVacia()
     {
         FormSeguroFacultativo form = FormCargada();
         DataTable estatus = new DataTable();
@@ -180,7 +185,7 @@ public class FormSeguroFacultativoTests
         Assert.NotEmpty(((DataTable)argumentos[0]).Rows);
 
         argumentos[1] = "SELECT nombre FROM dbo.TablaQueNoExiste";
-        Invoca(form, "consultaDatos", argumentos);
+        Assert.Equal(new[] { "ERROR" }, InvocaContestando(form, "consultaDatos", argumentos));
         Assert.NotSame(estatus, argumentos[0]);
         Assert.Empty(((DataTable)argumentos[0]).Columns);
     }
