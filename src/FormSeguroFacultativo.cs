@@ -12,7 +12,7 @@ namespace AlumnosSeguroFacultativo
     public partial class FormSeguroFacultativo : Form
     {
         string _connectionString;
-        Calcular_Ciclo_Periodo.CiclosEscolaresFacade _ciclosEscolaresFacade;
+        CiclosEscolaresFacade _ciclosEscolaresFacade;
         CicloEscolar _cicloEscolar;
         DataTable _dtEstatus;
 
