@@ -12,7 +12,7 @@ using Calcular_Ciclo_Periodo;
 using MiniExcelLibs;
 using Xunit;
 
-// The jobs share the sample data of the stand-in, so they run one at a time.
+// The tests share the sample data of the stand-in, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class FormSeguroFacultativoTests
